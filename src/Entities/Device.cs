@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class Device
+    {
+        public int DeviceId { get; set; }
+    }
+}

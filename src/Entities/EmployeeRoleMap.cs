@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class EmployeeRoleMap
+    {
+        public int EmployeeRoleMapId { get; set; }
+    }
+}

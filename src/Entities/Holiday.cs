@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class Holiday
+    {
+        public int HolidayId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class HolidayType
+    {
+        public int HolidayTypeId { get; set; }
+    }
+}

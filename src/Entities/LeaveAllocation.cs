@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class LeaveAllocation
+    {
+        public int LeaveAllocationId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class LeaveApproverDetail
+    {
+        public int LeaveApproverDetailsId { get; set; }
+    }
+}

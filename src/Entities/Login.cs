@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class Login
+    {
+        public int LoginId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class MasterBillingStatus
+    {
+        public int MasterBillingStatusId { get; set; }
+    }
+}

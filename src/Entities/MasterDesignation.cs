@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class MasterDesignation
+    {
+        public int MasterDesignationId { get; set; }
+    }
+}

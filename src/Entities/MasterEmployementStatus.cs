@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class MasterEmployementStatus
+    {
+        public int MasterEmployementStatusId { get; set; }
+    }
+}

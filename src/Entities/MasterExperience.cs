@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class MasterExperience
+    {
+        public int MasterExperienceId { get; set; }
+    }
+}

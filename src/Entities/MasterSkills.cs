@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class MasterSkills
+    {
+        public int MasterSkillsId { get; set; }
+    }
+}

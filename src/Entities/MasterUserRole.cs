@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class MasterUserRole
+    {
+        public int MasterUserRoleId { get; set; }
+    }
+}

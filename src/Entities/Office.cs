@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class Office
+    {
+        public int OfficeId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class OfficeEmployeeMap
+    {
+        public int OfficeEmployeeMapId { get; set; }
+    }
+}

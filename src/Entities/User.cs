@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class User
+    {
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxtelinEntities.Entities
+{
+    public class WifiRouter
+    {
+        public int WifiRouterId { get; set; }
+    }
+}
