@@ -217,7 +217,7 @@ namespace LanveRix
             // The base call comes last, and it applies no extra configuration of its own.
             base.OnModelCreating(modelBuilder);
         }
-        #region ModelsToBeComented
+        #region Entity sets
         /// <summary>
         /// Only entities exposed here or reachable through a mapped relationship can be queried
         /// through this context. Device and WifiRouter are mapped above but reached differently:
